@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ItemsContainer : ScrollContainer {
+
+	/// <summary>
+	/// Not an override, so the base checkAllItemsHide still calls ScrollContainer.AllItemsHide.
+	/// </summary>
+	public void AllItemsHide(){
+	}
+}
