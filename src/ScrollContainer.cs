@@ -70,7 +70,7 @@ public class ScrollContainer : MonoBehaviour {
 
 	void Update(){
 		if(!hideall)
-		checkAllItemsHide ();
+			checkAllItemsHide ();
 	}
 
 	public bool checkAllItemsHide(){
@@ -91,8 +91,7 @@ public class ScrollContainer : MonoBehaviour {
 
 	public void AllItemsHide(){
 		if (OnHideAll != null) {
-			OnHideAll.Execute()
-			;
+			OnHideAll.Execute();
 		}
 	}
 }
