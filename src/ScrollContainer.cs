@@ -15,7 +15,7 @@ public class ScrollContainer : MonoBehaviour {
 	public TYPE type;
 
 	int counter;
-	float dheight;
+	float offset;
 
 	List<ScrollItem> items = new List<ScrollItem>();
 	public float adjust = 0.1f;
@@ -43,7 +43,7 @@ public class ScrollContainer : MonoBehaviour {
 	public void updatePos(){
 
 		counter = 0;
-		dheight = 0;
+		offset = 0;
 
 		for (int i = 0; i < items.Count; i++) {
 			if(items[i].isShow()){
@@ -51,16 +51,16 @@ public class ScrollContainer : MonoBehaviour {
 
 					// Half size plus adjust before and after each item centres it. Sizes 2 and 4
 					// with adjust 0.1 give centres 1.1 and 4.3 from the container.
-					dheight += items[i].getSizeY()/2 + adjust;
-					items[i].updatePos(new Vector3(transform.position.x , transform.position.y - dheight, transform.position.z));
-					dheight += items[i].getSizeY()/2 + adjust;
+					offset += items[i].getSizeY()/2 + adjust;
+					items[i].updatePos(new Vector3(transform.position.x , transform.position.y - offset, transform.position.z));
+					offset += items[i].getSizeY()/2 + adjust;
 
 					counter ++;
 				}else{
 
-					dheight += items[i].getSizeX()/2 + adjust;
-					items[i].updatePos(new Vector3(transform.position.x + dheight , transform.position.y, transform.position.z));
-					dheight += items[i].getSizeX()/2 + adjust;
+					offset += items[i].getSizeX()/2 + adjust;
+					items[i].updatePos(new Vector3(transform.position.x + offset , transform.position.y, transform.position.z));
+					offset += items[i].getSizeX()/2 + adjust;
 					
 					counter ++;
 				}
