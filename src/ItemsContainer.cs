@@ -5,6 +5,6 @@ public class ItemsContainer : ScrollContainer {
 	/// <summary>
 	/// Not an override, so the base checkAllItemsHide still calls ScrollContainer.AllItemsHide.
 	/// </summary>
-	public void AllItemsHide(){
+	public new void AllItemsHide(){
 	}
 }
